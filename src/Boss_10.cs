@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Has one pattern and no timer of its own, so nothing here picks when it fires.
+/// Every 8 seconds fires an animator trigger jn_0 to jn_N-1, where N is the length of BossJNs.
 /// </summary>
 public class Boss_10 : MonoBehaviour
 {
@@ -15,7 +15,20 @@ public class Boss_10 : MonoBehaviour
         anim = GetComponent<Animator>();
 
     }
-   
+    private void Update()
+    {
+        if (Jntime <= 0)
+        {
+            int i = Random.Range(0, BossJNs.Length);
+            string str = "jn_" + i;
+            anim.SetTrigger(str);
+            Jntime = 8;
+        }
+        else
+        {
+            Jntime -= Time.deltaTime;
+        }
+    }
     public void Boss_1_jn_0()
     {
         GameObject gj_0 = Instantiate(BossJNs[0], transform.position, Quaternion.identity);

@@ -31,6 +31,7 @@ public class GameManager : MonoBehaviour
         print(LevelCtol.Lctol.isNewGame);
         print("读取存档");
         print(level);
+        NEXTDS = level;
         for (int i = 0; i < level; i++)
         {
             DSS[i].SetActive(true);
