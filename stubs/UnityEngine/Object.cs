@@ -87,10 +87,10 @@ namespace UnityEngine
         }
 
         public static GameObject FindGameObjectWithTag(string tag) =>
-            Host.objects.FirstOrDefault(g => g.inScene && g.activeInHierarchy && g.tag == tag);
+            Host.Live().FirstOrDefault(g => g.tag == tag);
 
         public static GameObject Find(string name) =>
-            Host.objects.FirstOrDefault(g => g.inScene && g.activeInHierarchy && g.name == name);
+            Host.Live().FirstOrDefault(g => g.name == name);
     }
 
     public class Component : Object
