@@ -23,6 +23,11 @@ public class BossUI : MonoBehaviour
     }
     void damage(int hit)
     {
+        // A boss already at 0 has fallen: later shots of the same step don't defeat it again.
+        if (HP<=0)
+        {
+            return;
+        }
         HP -= hit;
         // Clamped at 0 so the health text and bar never show a negative value.
         if (HP<=0)

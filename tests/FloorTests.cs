@@ -124,4 +124,16 @@ public class FloorTests : Game
         Host.Run(0.3f);
         Assert.NotNull(GameObject.Find("way back"));
     }
+
+    [Fact]
+    public void TwoShotsInOneStepDefeatTheBossOnce()
+    {
+        BossFloor(0);
+        Boss.HP = 10;
+        Object.Instantiate(Player.AttackGo, Boss.transform.position, Quaternion.identity);
+        Object.Instantiate(Player.AttackGo, Boss.transform.position, Quaternion.identity);
+        Host.Run(1f);
+        Assert.Equal(new[] { true, false }, System.Array.ConvertAll(Companions[..2], c => c.activeSelf));
+        Assert.Equal((1, 1), (GameManager.NEXTDS, GameManager.level));
+    }
 }
