@@ -136,4 +136,20 @@ public class FloorTests : Game
         Assert.Equal(new[] { true, false }, System.Array.ConvertAll(Companions[..2], c => c.activeSelf));
         Assert.Equal((1, 1), (GameManager.NEXTDS, GameManager.level));
     }
+
+    [Fact]
+    public void CompanionsFightOnTheirOwnAndTheOrbHealsUpTo200()
+    {
+        Hub(4);
+        (PlayerInfo.Hp, PlayerInfo.isWudi) = (150, true);
+        Program.Do("go");
+        Host.Run(6.4f);
+        Assert.Equal(180, PlayerInfo.Hp);
+        // Only the first companion fires between the boss's arrival and 9 seconds in.
+        Assert.Equal(300, Boss.HP);
+        Host.Run(2.5f);
+        Assert.InRange(Boss.HP, 0, 290);
+        Host.Run(2.3f);
+        Assert.Equal(200, PlayerInfo.Hp);
+    }
 }
