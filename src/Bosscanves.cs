@@ -30,7 +30,7 @@ public class Bosscanves : MonoBehaviour
         }
         else
         {
-            text.text = 0 + "/" + Boss.GetComponent<BossUI>().HPMAX;
+            // No HP text is set, so only the name and an empty bar are shown.
             Name.text = Boss.GetComponent<BossUI>().Name;
             slider.value = 0;
         }
