@@ -127,7 +127,7 @@ public static class Scenes
         canvas.text = Make("boss HP", bar.transform).AddComponent<Text>();
         canvas.slider = Make("boss slider", bar.transform).AddComponent<Slider>();
         bar.SetActive(false);
-        StartPOint start = Make("start point", null, new Vector3(0, -1)).AddComponent<StartPOint>();
+        StartPoint start = Make("start point", null, new Vector3(0, -1)).AddComponent<StartPoint>();
         start.boss = Boss(level);
         start.bossui = bar;
         start.BackFloor = back;

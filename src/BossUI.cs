@@ -58,8 +58,8 @@ public class BossUI : MonoBehaviour
         GameManager.NEXTDS += 1;
         // Spawned at the boss's spot before the boss is removed.
         Instantiate(Up, transform.position,Quaternion.identity);
-        StartPOint.openFloor = true;
-        StartPOint.openui = false;
+        StartPoint.openFloor = true;
+        StartPoint.openui = false;
         Destroy(this.gameObject);
     }
 }

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class StartPOint : MonoBehaviour
+public class StartPoint : MonoBehaviour
 {
 
     public GameObject boss;

@@ -12,7 +12,7 @@ public abstract class Game
         Scenes.Register();
         Application.persistentDataPath = Directory.CreateTempSubdirectory("boss-rush-").FullName;
         (GameManager.level, GameManager.NEXTDS, GameManager.isFind, GameManager.isHave) = (0, 0, false, true);
-        (TFui.TFindex, PlayerInfo.isWudi, StartPOint.openFloor, StartPOint.openui) = (0, false, false, false);
+        (TFui.TFindex, PlayerInfo.isWudi, StartPoint.openFloor, StartPoint.openui) = (0, false, false, false);
     }
 
     protected static PlayerMove Player => PlayerMove.Plinstance;

@@ -59,7 +59,7 @@ public class MenuAndSaveTests : Game
     {
         BossFloor(0);
         (GameManager.level, GameManager.isFind, GameManager.isHave) = (1, true, false);
-        GameObject.Find("start point").GetComponent<StartPOint>().BackFloor.SetActive(true);
+        GameObject.Find("start point").GetComponent<StartPoint>().BackFloor.SetActive(true);
         Program.Do("right");
         Host.Run(1f);
         Assert.Equal(1, Host.Scene);
