@@ -108,7 +108,7 @@ public static class Scenes
             _ => Shot<AttackDown>("PlayerAttack"),
         };
         if (i == 3) danM.SetActive(false);
-        if (i == 4) danM.AddComponent<xixue_pLAYER>();
+        if (i == 4) danM.AddComponent<xixue_Player>();
         Set(script, "DanM", danM);
         companion.SetActive(false);
         return companion;
@@ -160,7 +160,7 @@ public static class Scenes
     /// <summary>Each pattern's bullet flies by one of the game's movers; every mover flies on some floor.</summary>
     static GameObject[] Patterns(int level)
     {
-        GameObject down = Shot<AttackDown>("BossAttack"), aimed = Shot<Yanshijiguang>("BossAttack"), fast = Shot<BiansuJIguang>("BossAttack");
+        GameObject down = Shot<AttackDown>("BossAttack"), aimed = Shot<Yanshijiguang>("BossAttack"), fast = Shot<BiansuJiguang>("BossAttack");
         return level switch
         {
             0 => new[] { Pattern<Boss_1_jn_1>(down), Pattern<Boss_1_jn_2>(down), Pattern<Boss_1_jn_3>(down) },
@@ -202,7 +202,7 @@ public static class Scenes
     /// <summary>Speeds up while its heading keeps turning.</summary>
     static GameObject Flowing()
     {
-        GameObject shot = Shot<BiansuJIguang>("BossAttack");
+        GameObject shot = Shot<BiansuJiguang>("BossAttack");
         shot.AddComponent<Liuguang>();
         return shot;
     }

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class xixue_pLAYER : MonoBehaviour
+public class xixue_Player : MonoBehaviour
 {
     public float MoveSpeed = 20f;
     private GameObject Player;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 
-public class BiansuJIguang : MonoBehaviour
+public class BiansuJiguang : MonoBehaviour
 {
     public float MoveSpeed = 2;
     private void Awake()
