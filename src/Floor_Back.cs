@@ -8,7 +8,7 @@ public class Floor_Back : MonoBehaviour
         if (other.tag == "Player")
         {
             print("player");
-            GameManager.instance.SaveByBin();
+            GameManager.instance.SaveByJson();
             GameManager.instance.GetComponent<AudioSource>().clip = GameManager.instance.clips[0];
             GameManager.instance.GetComponent<AudioSource>().Play();
             SceneManager.LoadSceneAsync(1);

@@ -22,7 +22,7 @@ public class GameManager : MonoBehaviour
             Destroy(gameObject);
         }
 
-        LoadByBin();
+        LoadByJson();
         if (LevelCtol.Lctol.isNewGame)
         {
             level = 0;
@@ -47,7 +47,7 @@ public class GameManager : MonoBehaviour
     {
         if (Input.GetKeyDown(KeyCode.S))
         {
-            SaveByBin();
+            SaveByJson();
             print("存档成功");
             print(level);
         }
@@ -55,7 +55,7 @@ public class GameManager : MonoBehaviour
 
         if (Input.GetKeyDown(KeyCode.L))
         {
-            LoadByBin();
+            LoadByJson();
             print("读取存档");
             print(level);
         }
@@ -64,7 +64,7 @@ public class GameManager : MonoBehaviour
     /// <summary>
     /// 存档
     /// </summary>
-    public void SaveByBin()
+    public void SaveByJson()
     {
         SAVE save = new SAVE();
         save.LEVEL = level;
@@ -76,7 +76,7 @@ public class GameManager : MonoBehaviour
     /// <summary>
     /// 读取
     /// </summary>
-    public void LoadByBin()
+    public void LoadByJson()
     {
         string path = Application.persistentDataPath + "\\新建文本文档 (4).txt";
         if (!File.Exists(path))

@@ -20,7 +20,7 @@ public class MenuAndSaveTests : Game
         Assert.Equal(0, GameManager.level);
         Assert.False(LevelCtol.Lctol.isNewGame);
         GameManager.level = 4;
-        GameManager.instance.LoadByBin();
+        GameManager.instance.LoadByJson();
         Assert.Equal(0, GameManager.level);
     }
 
@@ -67,7 +67,7 @@ public class MenuAndSaveTests : Game
         Assert.Equal(("hub music", true), (music.clip.name, music.isPlaying));
         Assert.Equal((false, true), (GameManager.isFind, GameManager.isHave));
         GameManager.level = 0;
-        GameManager.instance.LoadByBin();
+        GameManager.instance.LoadByJson();
         Assert.Equal(1, GameManager.level);
     }
 }
