@@ -8,10 +8,10 @@ public class Boss_6_jn_3 : MonoBehaviour
     // Use this for initialization
     void Awake()
     {
-        StartCoroutine("GO_5_3");
+        StartCoroutine("GO_6_3");
         Destroy(this.gameObject, 3f);
     }
-    IEnumerator GO_5_3()
+    IEnumerator GO_6_3()
     {
         for (int i = 0; i <= 300; i++)
         {

@@ -9,10 +9,10 @@ public class Boss_9_jn_3 : MonoBehaviour
     // Use this for initialization
     void Awake()
     {
-        StartCoroutine("GO_9_2");
+        StartCoroutine("GO_9_3");
         Destroy(this.gameObject, 3f);
     }
-    IEnumerator GO_9_2()
+    IEnumerator GO_9_3()
     {
         for (int i = 0; i <= 200; i++)
         {
