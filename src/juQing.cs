@@ -20,13 +20,13 @@ public class juQing : MonoBehaviour
     {
         
         textLabel = GetComponent<Text>();
-        GetTextFormFile(textFile[GameManager.level]);
+        GetTextFromFile(textFile[GameManager.level]);
         print(textFile[GameManager.level]);
         StartCoroutine(SetTextUI());
 
     }
 
-    void GetTextFormFile(TextAsset file)
+    void GetTextFromFile(TextAsset file)
     {
         textList.Clear();
         index = 0;
