@@ -9,9 +9,9 @@ public class PlayerBox : MonoBehaviour
         if (other.tag == "BossAttack")
         {
 
-            GameObject a = Instantiate(PlayerDamageEfc, transform.position, Quaternion.identity);
+            GameObject effect = Instantiate(PlayerDamageEfc, transform.position, Quaternion.identity);
             Destroy(other.gameObject);
-            Destroy(a.gameObject, 1);
+            Destroy(effect.gameObject, 1);
             print("受伤了");
             PlayerDamage();
         }

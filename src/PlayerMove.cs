@@ -92,12 +92,12 @@ public class PlayerMove : MonoBehaviour
         {
             return;
         }
-        MoveMent();
+        Movement();
         MovingToward();
         jump();
     }
 
-    private void MoveMent()
+    private void Movement()
     {
 
         xVelocity = joystick.Horizontal;
@@ -231,10 +231,10 @@ public class PlayerMove : MonoBehaviour
     void scene_0()
     {
         GameManager.instance.GetComponent<AudioSource>().Stop();
-        GameObject mei = GameObject.FindGameObjectWithTag("Player").gameObject;
-        GameObject mei2 = GameObject.FindGameObjectWithTag("GameManager").gameObject;
-        Destroy(mei);
-        Destroy(mei2);
+        GameObject player = GameObject.FindGameObjectWithTag("Player").gameObject;
+        GameObject manager = GameObject.FindGameObjectWithTag("GameManager").gameObject;
+        Destroy(player);
+        Destroy(manager);
         SceneManager.LoadSceneAsync(0);
         
     }

@@ -21,9 +21,9 @@ public class StartPoint : MonoBehaviour
         if (openFloor)
         {
             Invoke("Opf", 3);
-            GameObject G = Instantiate(dschane, this.transform.position, Quaternion.identity);
+            GameObject effect = Instantiate(dschane, this.transform.position, Quaternion.identity);
             openFloor = false;
-            Destroy(G.gameObject, 1f);
+            Destroy(effect.gameObject, 1f);
         }
         if (!openui)
         {

@@ -17,8 +17,8 @@ public class Yanshijiguang : MonoBehaviour
 
     void Update()
     {
-        float dir = Mathf.Atan2(this.dir.y, this.dir.x) * Mathf.Rad2Deg;
-        transform.eulerAngles = new Vector3(0, 0, dir);
+        float angle = Mathf.Atan2(dir.y, dir.x) * Mathf.Rad2Deg;
+        transform.eulerAngles = new Vector3(0, 0, angle);
         //子弹移动
         transform.Translate(Vector3.right * MoveSpeed * Time.deltaTime);
     }

@@ -33,9 +33,9 @@ public class juQing : MonoBehaviour
 
         var lineData = file.text.Split('\n');
 
-        foreach (var Lintdata in lineData)
+        foreach (var line in lineData)
         {
-            textList.Add(Lintdata);
+            textList.Add(line);
         }
     }
 
