@@ -64,6 +64,6 @@ public class Floor : MonoBehaviour
         yield return new WaitForSeconds(1.2f);
         GameManager.instance.GetComponent<AudioSource>().clip = GameManager.instance.clips[1];
         GameManager.instance.GetComponent<AudioSource>().Play();
-        SceneManager.LoadSceneAsync((GameManager.level) + 2);
+        SceneManager.LoadSceneAsync(GameManager.level + 2);
     }
 }

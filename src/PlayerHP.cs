@@ -10,12 +10,12 @@ public class PlayerHP : MonoBehaviour
     private void Start()
     {
         Player = GameObject.FindGameObjectWithTag("Player").gameObject;
-        HpUi.GetComponent<Slider>().value = (float)PlayerInfo.Hp / (float)PlayerInfo.Hpmax;
+        HpUi.GetComponent<Slider>().value = (float)PlayerInfo.Hp / PlayerInfo.Hpmax;
     }
 
     void Update()
     {
-        HpUi.GetComponent<Slider>().value = (float)PlayerInfo.Hp / (float)PlayerInfo.Hpmax;
+        HpUi.GetComponent<Slider>().value = (float)PlayerInfo.Hp / PlayerInfo.Hpmax;
         HpText.GetComponent<Text>().text = PlayerInfo.Hp + "/" + PlayerInfo.Hpmax;
     }
 }

@@ -75,7 +75,7 @@ public class PlayerMove : MonoBehaviour
     void Update()
     {
         
-        isGround = (bool)Physics2D.OverlapCircle(isGroundPoint.transform.position, 0.5f, ground); ;
+        isGround = Physics2D.OverlapCircle(isGroundPoint.transform.position, 0.5f, ground);
         Switchanim();
         TF();
     }
