@@ -44,8 +44,7 @@ public class BossUI : MonoBehaviour
             Destroy(other.gameObject);
             // The hit effect is cleared after 1 second.
             Destroy(Instantiate(BossDamegeEfc, transform.position, Quaternion.identity).gameObject, 1f);
-            int hit = player.GetComponent<PlayerMove>().AttackNum;
-            damage(hit);
+            damage(player.GetComponent<PlayerMove>().AttackNum);
         }
       
     }

@@ -21,8 +21,7 @@ public class Boss_1 : MonoBehaviour
         {
             // The int overload leaves out the upper bound, so this gives 0, 1 or 2.
             int i = Random.Range(0, 3);
-            string str = "jn_" + i;
-            anim.SetTrigger(str);
+            anim.SetTrigger("jn_" + i);
             // Jntime starts at 0, so the first pattern fires on the first frame.
             Jntime = 8;
         }

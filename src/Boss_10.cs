@@ -20,8 +20,7 @@ public class Boss_10 : MonoBehaviour
         if (Jntime <= 0)
         {
             int i = Random.Range(0, BossJNs.Length);
-            string str = "jn_" + i;
-            anim.SetTrigger(str);
+            anim.SetTrigger("jn_" + i);
             Jntime = 8;
         }
         else

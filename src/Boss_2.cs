@@ -22,8 +22,7 @@ public class Boss_2 : MonoBehaviour
             // The picked index follows the array length, so every jn_ trigger it can produce must
             // exist in the Animator.
             int i = Random.Range(0, BossJNs.Length);
-            string str = "jn_" + i;
-            anim.SetTrigger(str);
+            anim.SetTrigger("jn_" + i);
             Jntime = 8;
         }
         else

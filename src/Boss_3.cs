@@ -24,8 +24,7 @@ public class Boss_3 : MonoBehaviour
         {
             // Only three spawn methods exist, so BossJNs should hold no more than three entries.
             int i = Random.Range(0, BossJNs.Length);
-            string str = "jn_" + i;
-            anim.SetTrigger(str);
+            anim.SetTrigger("jn_" + i);
             Jntime = 8;
         }
         else

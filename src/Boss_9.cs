@@ -20,8 +20,7 @@ public class Boss_9 : MonoBehaviour
         if (Jntime <= 0)
         {
             int index = UnityEngine.Random.Range(0, BossJNs.Length);
-            string jn_Key = "jn_" + index;
-            anim.SetTrigger(jn_Key);
+            anim.SetTrigger("jn_" + index);
             Jntime = 8;
         }
         else
