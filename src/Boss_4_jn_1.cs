@@ -13,8 +13,7 @@ public class Boss_4_jn_1 : MonoBehaviour
     }
     IEnumerator GO_4_1()
     {
-        int j;
-        j = Random.Range(-1, 2);
+        int j = Random.Range(-1, 2);
         Instantiate(DanM, transform.position, Quaternion.Euler(0, 0, j * 50));
         Instantiate(DanM, transform.position, Quaternion.Euler(0, 0, j * 50 + 10));
         Instantiate(DanM, transform.position, Quaternion.Euler(0, 0, j * 50 + 20));
